@@ -92,7 +92,8 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
         /// <summary>
         /// Each pass finds the highest nonzero three-digit group and its rank, writes it, then
         /// keeps the remainder below that rank, so empty groups are skipped: 1000005 gives (1,
-        /// 1000000) then (5, 1). Zero still writes the rank-1 group, Digits_0_19[0].
+        /// 1000000) then (5, 1), and 2000 stops after (2, 1000). Only zero itself writes the
+        /// rank-1 group Digits_0_19[0].
         /// </summary>
         private string WriteIntegerPartInWords(ulong integerPart)
         {
@@ -120,7 +121,7 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
 
                 testString = testString.TrimEnd() + this.GetConcatWord(fourDigitParts);
             }
-            while (rank > 1);
+            while (rank > 1 && fourDigitParts > 0);
 
             return this.TrimConcatWord(testString);
         }

@@ -75,9 +75,9 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
             if (rest > 0)
             {
                 // Returns " и " between groups only when the remainder is a round number below
-                // 1000: a multiple of 100, or a multiple of 10 under 100. 1200 leaves 200 and
-                // gives "хиляда и двеста".
-                if ((rest < 1000) & ((rest >= 100 && rest % 100 == 0) || (rest < 100 && rest % 10 == 0)))
+                // 1000: a multiple of 100, or 10. 1200 leaves 200 and gives "хиляда и двеста"; a
+                // round tens word from 20 up brings its own "и" from DozensToWords.
+                if ((rest < 1000) & ((rest >= 100 && rest % 100 == 0) || rest == 10))
                 {
                     return " и ";
                 }

@@ -96,15 +96,12 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
 
         protected override string DozensToWords(ulong dozens, ulong digitRank, bool isIndependent)
         {
-            // A tens word following a hundreds word gets a leading space from here.
-            return (isIndependent ? string.Empty : " ") + base.DozensToWords(dozens, digitRank, isIndependent);
-        }
-
-        protected override string UnitsToWords(ulong units, ulong digitRank, bool isIndependent)
-        {
-            // Units below 10 that follow another word get a hyphen, as in "twenty-five"; teens
-            // after a hundreds word rely on the space HundredsToWords adds.
-            return (isIndependent ? string.Empty : (units < 10 ? "-" : string.Empty)) + base.UnitsToWords(units, digitRank, isIndependent);
+            // Units after a tens word get a hyphen, as in "twenty-five"; a word after a hundreds
+            // word relies on the space HundredsToWords adds.
+            ulong units = dozens % 10;
+            return units == 0
+                ? base.DozensToWords(dozens, digitRank, isIndependent)
+                : base.DozensToWords(dozens - units, digitRank, isIndependent).TrimEnd() + "-" + this.UnitsToWords(units, digitRank, true) + " ";
         }
 
         /// <summary>

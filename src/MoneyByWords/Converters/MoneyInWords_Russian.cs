@@ -24,7 +24,7 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
                 { 8, new string[] { "восемь", "восемь" } },
                 { 9, new string[] { "девять", "девять" } },
                 { 10, new string[] { "десять", "десять" } },
-                { 11, new string[] { "одинадцать", "одинадцать" } },
+                { 11, new string[] { "одиннадцать", "одиннадцать" } },
                 { 12, new string[] { "двенадцать", "двенадцать" } },
                 { 13, new string[] { "тринадцать", "тринадцать" } },
                 { 14, new string[] { "четырнадцать", "четырнадцать" } },
@@ -99,11 +99,14 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
             }
         }
 
-        protected override string UnitsToWords(ulong units, ulong digitRank, bool isIndependent)
+        protected override string DozensToWords(ulong dozens, ulong digitRank, bool isIndependent)
         {
-            // Base DozensToWords joins tens and units directly, so a space goes in when units
-            // follow another word, as in "двадцать пять".
-            return (isIndependent ? string.Empty : " ") + base.UnitsToWords(units, digitRank, isIndependent);
+            // Units follow the space that ends the tens word, as in "двадцать пять"; a word after a
+            // hundreds word relies on the space HundredsToWords adds.
+            ulong units = dozens % 10;
+            return units == 0
+                ? base.DozensToWords(dozens, digitRank, isIndependent)
+                : base.DozensToWords(dozens - units, digitRank, isIndependent) + this.UnitsToWords(units, digitRank, true) + " ";
         }
 
         protected override int GetUnitWordIndex(ulong rank, ulong countRanks)

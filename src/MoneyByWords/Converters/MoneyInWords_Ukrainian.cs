@@ -99,11 +99,14 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
             }
         }
 
-        protected override string UnitsToWords(ulong units, ulong digitRank, bool isIndependent)
+        protected override string DozensToWords(ulong dozens, ulong digitRank, bool isIndependent)
         {
-            // A space separates units from a preceding tens word, which the base joins without
-            // one: 25 gives "двадцять п'ять".
-            return (isIndependent ? string.Empty : " ") + base.UnitsToWords(units, digitRank, isIndependent);
+            // Units follow the space that ends the tens word, as in "двадцять п'ять"; a word after a
+            // hundreds word relies on the space HundredsToWords adds.
+            ulong units = dozens % 10;
+            return units == 0
+                ? base.DozensToWords(dozens, digitRank, isIndependent)
+                : base.DozensToWords(dozens - units, digitRank, isIndependent) + this.UnitsToWords(units, digitRank, true) + " ";
         }
 
         protected override int GetUnitWordIndex(ulong rank, ulong countRanks)
