@@ -50,7 +50,7 @@ namespace Telbebex.CommonLibrary.Helpers.Validator
 			switch (value.Length)
 			{
 				case 12:
-					return CheckControlSum(CalculateControlSum(value, new int[] { 11, 13, 17, 19, 23, 29, 31, 37, 41, 43, 47 }), int.Parse(value[9].ToString()));
+					return CheckControlSum(CalculateControlSum(value, new int[] { 11, 13, 17, 19, 23, 29, 31, 37, 41, 43, 47 }), int.Parse(value[11].ToString()));
 				case 10:
 					//Идентификационный номер
 					return CheckControlSum(CalculateControlSum(value, new int[] { -1, 5, 7, 9, 4, 6, 10, 5, 7 }), int.Parse(value[9].ToString()));
