@@ -29,7 +29,7 @@ namespace Telbebex.CommonLibrary.CustomTypes
 
             // Empty or unparseable text is stored as zero, so after ReadXml the value is never
             // null.
-            if (string.IsNullOrEmpty(decimalString) || !decimal.TryParse(decimalString.Replace(",", "."), out var result) || !decimal.TryParse(decimalString.Replace(".", ","), out result))
+            if (string.IsNullOrEmpty(decimalString) || !decimal.TryParse(decimalString.Replace(",", "."), out var result) && !decimal.TryParse(decimalString.Replace(".", ","), out result))
                 value = default(decimal);
             else
                 value = result;
