@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 
@@ -28,10 +29,10 @@ namespace Telbebex.CommonLibrary.CustomTypes
         public void ReadXml(System.Xml.XmlReader reader)
         {
             string dValue = reader.ReadElementContentAsString();
-            // Tries the text with commas turned into dots, then with dots turned into commas. This
-            // way "12,50" and "12.50" both parse under a culture using either separator. If both
-            // attempts fail, the value is 0.
-            if (!decimal.TryParse(dValue.Replace(",", "."), out value))
+            // Tries the text with commas turned into dots under the invariant culture, then with dots
+            // turned into commas under the current one. This way "12,50" and "12.50" both parse
+            // whatever the culture's separators. If both attempts fail, the value is 0.
+            if (!decimal.TryParse(dValue.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out value))
             {
                 decimal.TryParse(dValue.Replace(".", ","), out value);
             }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
@@ -29,7 +30,7 @@ namespace Telbebex.CommonLibrary.CustomTypes
 
             // Empty or unparseable text is stored as zero, so after ReadXml the value is never
             // null.
-            if (string.IsNullOrEmpty(decimalString) || !decimal.TryParse(decimalString.Replace(",", "."), out var result) && !decimal.TryParse(decimalString.Replace(".", ","), out result))
+            if (string.IsNullOrEmpty(decimalString) || !decimal.TryParse(decimalString.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out var result) && !decimal.TryParse(decimalString.Replace(".", ","), out result))
                 value = default(decimal);
             else
                 value = result;

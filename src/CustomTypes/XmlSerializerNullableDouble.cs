@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
@@ -27,7 +28,7 @@ namespace Telbebex.CommonLibrary.CustomTypes
 
             // Empty or unparseable text is stored as zero, not null. An empty element written for
             // a null value therefore reads back as 0.
-            if (string.IsNullOrEmpty(doubleString) || !double.TryParse(doubleString.Replace(",", "."), out var result) &&
+            if (string.IsNullOrEmpty(doubleString) || !double.TryParse(doubleString.Replace(",", "."), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var result) &&
                                                         !double.TryParse(doubleString.Replace(".", ","), out result))
                 value = 0;
             else

@@ -101,8 +101,11 @@ namespace Telbebex.CommonLibrary.Tests
         [Theory]
         [InlineData("")]
         [InlineData("bg-BG")]
-        public void NullableDecimalAndDouble_ReadDotOrCommaAndZeroForBadText(string culture)
+        [InlineData("de-DE")]
+        public void DecimalAndDouble_ReadDotOrCommaAndZeroForBadText(string culture)
         {
+            Assert.Equal(1.25m, InCulture(culture, () => (decimal)Read("<Total>1,25</Total>").Total));
+            Assert.Equal(1.25m, InCulture(culture, () => (decimal)Read("<Total>1.25</Total>").Total));
             Assert.Equal(1.25m, InCulture(culture, () => (decimal?)Read("<Dec>1.25</Dec>").Dec));
             Assert.Equal(1.25m, InCulture(culture, () => (decimal?)Read("<Dec>1,25</Dec>").Dec));
             Assert.Equal(2.25, InCulture(culture, () => (double?)Read("<Weight>2,25</Weight>").Weight));
