@@ -69,7 +69,7 @@ namespace Telbebex.CommonLibrary.Enums
 			// the same spelling, or a name read back from ToString will not parse.
 			Bulgarian = new ELanguages(LanguageEnums.Bulgarian, "bg", "bul", "bg-BG", 1026, 0);
 			English = new ELanguages(LanguageEnums.English, "en", "eng", "en-GB", 2057, 1);
-			German = new ELanguages(LanguageEnums.German, "de", "deu", "de-DE", 1030, 2);
+			German = new ELanguages(LanguageEnums.German, "de", "deu", "de-DE", 1031, 2);
 			Russian = new ELanguages(LanguageEnums.Russian, "ru", "rus", "ru-RU", 1049, 3);
 			Turkish = new ELanguages(LanguageEnums.Turkish, "tr", "tur", "tr-TR", 1055, 4);
 			Albanian = new ELanguages(LanguageEnums.Albanian, "sq", "sqi", "sq-AL", 1052, 5);
@@ -86,7 +86,7 @@ namespace Telbebex.CommonLibrary.Enums
 			Arabic = new ELanguages(LanguageEnums.Arabic, "ar", "ara", "ar-AE", 1025, 17);
 			Turkmen = new ELanguages(LanguageEnums.Turkmen, "tk", "tuk", "tk-TM", 1090, 18);
 			French = new ELanguages(LanguageEnums.French, "fr", "fra", "fr-FR", 1036, -1);
-			Kazakh = new ELanguages(LanguageEnums.Kazakh, "kk", "kaz", "kk-KZ", 398u, -1);
+			Kazakh = new ELanguages(LanguageEnums.Kazakh, "kk", "kaz", "kk-KZ", 1087, -1);
 		}
 
 		/// <summary>

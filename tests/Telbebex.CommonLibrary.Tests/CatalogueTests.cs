@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Telbebex.CommonLibrary.Enums;
 using Xunit;
 
@@ -41,6 +42,8 @@ namespace Telbebex.CommonLibrary.Tests
             Assert.Equal("en-GB", ELanguages.TryParse("ENGLISH").CombineCode);
             Assert.True((ELanguages)3 == ELanguages.Russian);
             Assert.Equal(19, (int)ELanguages.Kazakh);
+            Assert.Equal("de-DE", new CultureInfo((int)ELanguages.German.NumericCode).Name);
+            Assert.Equal("kk-KZ", new CultureInfo((int)ELanguages.Kazakh.NumericCode).Name);
             Assert.False(ELanguages.IsDefined("Klingon"));
             Assert.Throws<NotImplementedException>(() => ELanguages.German.MoneyByWords(5m));
         }
