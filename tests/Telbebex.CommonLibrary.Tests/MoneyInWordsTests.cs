@@ -27,6 +27,7 @@ namespace Telbebex.CommonLibrary.Tests
         [InlineData("101000", "one hundred one thousand EUR 00 c.")]
         [InlineData("1234567.89", "one million two hundred thirty-four thousand five hundred sixty-seven EUR 89 c.")]
         [InlineData("-15.345", "minus fifteen EUR 35 c.")]
+        [InlineData("1.995", "two EUR 00 c.")]
         public void English(string amount, string expected)
         {
             Assert.Equal(expected, ELanguages.English.MoneyByWords(decimal.Parse(amount, CultureInfo.InvariantCulture), ECurrencies.EUR));

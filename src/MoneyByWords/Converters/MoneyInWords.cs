@@ -73,9 +73,11 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
                 moneyAmount *= -1;
             }
 
+            // Rounds to cents half away from zero first, so 12.345 gives 35 cents and 1.995 gives two
+            // and 00 cents.
+            moneyAmount = Math.Round(moneyAmount, 2, MidpointRounding.AwayFromZero);
             // Truncates; amounts beyond the ulong range throw OverflowException.
             ulong integerPart = (ulong)moneyAmount;
-            // Rounds half away from zero: 12.345 leaves 0.345, so 34.5 becomes 35 cents.
             int decPart = (int)Math.Round((moneyAmount - integerPart) * 100, 0, MidpointRounding.AwayFromZero);
             // Trim drops the leading space when there is no sign.
             return $"{sign} {this.WriteIntegerPartInWords(integerPart)} {this.CurrencyAbbreviation} {decPart.ToString("D2")} {this.CoinAbbreviation}".Trim();
