@@ -18,7 +18,7 @@ namespace Telbebex.CommonLibrary.Helpers.Validator
 						int[] coef;
 						uint val = uint.Parse(value);
 						// Codes from 30000000 to 60000000 inclusive use the rotated weights.
-						if (val < (uint)30000000 || val > (uint)60000000)
+						if (val < 30000000 || val > 60000000)
 							coef = new int[] { 1, 2, 3, 4, 5, 6, 7 };
 						else
 							coef = new int[] { 7, 1, 2, 3, 4, 5, 6 };

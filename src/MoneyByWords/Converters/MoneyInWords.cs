@@ -3,7 +3,6 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
     using Telbebex.CommonLibrary.Enums;
     using System;
     using System.Collections.Generic;
-    using System.Linq;
 
     /// <summary>
     /// Writes sign, integer part in words, currency word, cents as two digits and coin word.
@@ -211,9 +210,9 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
                 index = 0;
             }
 
-            if (Digits_0_19.ContainsKey(units) && Digits_0_19[units].ToArray().Length > index)
+            if (Digits_0_19.ContainsKey(units) && Digits_0_19[units].Length > index)
             {
-                return Digits_0_19[units].ToArray()[index];
+                return Digits_0_19[units][index];
             }
 
             return string.Empty;
