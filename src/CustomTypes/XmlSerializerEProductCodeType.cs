@@ -14,9 +14,9 @@ namespace Telbebex.CommonLibrary.CustomTypes
     {
         EProductCodeTypes eProductCode;
 
-        public static implicit operator EProductCodeTypes(XmlSerializerEProductCodeType xmlSerializerE)
+        public static implicit operator EProductCodeTypes(XmlSerializerEProductCodeType xmlSerializerEProductCodeType)
         {
-            return xmlSerializerE.eProductCode;
+            return xmlSerializerEProductCodeType.eProductCode;
         }
 
         public static implicit operator XmlSerializerEProductCodeType(EProductCodeTypes codeType)

@@ -25,7 +25,7 @@ namespace Telbebex.CommonLibrary.Enums
             string alpha2Code,
             string alpha3Code,
             ECurrencies currency,
-            IList<VATModel> vATs,
+            IList<VATModel> vats,
             IList<ELanguages> stateLanguages)
         {
             EnumValue = enumValue;
@@ -39,7 +39,7 @@ namespace Telbebex.CommonLibrary.Enums
             Currency = currency;
             // The lists are stored as passed, not copied, so every copy of an instance shares them
             // and a change made through VATs or StateLanguages is seen by all holders.
-            VATs = vATs;
+            VATs = vats;
             StateLanguages = stateLanguages;
         }
 

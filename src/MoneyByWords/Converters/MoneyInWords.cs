@@ -84,11 +84,11 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
 
         protected abstract string GetConcatWord(ulong rest);
 
-        protected abstract string TrimConcatWord(string moneyInWodrs);
+        protected abstract string TrimConcatWord(string moneyInWords);
 
         protected abstract int GetRankIndex(ulong baseNumber);
 
-        protected abstract int GetUnitWordIndex(ulong rank, ulong countRanks);
+        protected abstract int GetUnitWordIndex(ulong rank, ulong number);
 
         /// <summary>
         /// Each pass finds the highest nonzero three-digit group and its rank, writes it, then
@@ -98,7 +98,7 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
         /// </summary>
         private string WriteIntegerPartInWords(ulong integerPart)
         {
-            string testString = string.Empty;
+            string integerPartInWords = string.Empty;
 
             ulong numberPart = integerPart / 1000;
             ulong fourDigitParts = integerPart;
@@ -113,18 +113,18 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
                     numberPart = numberPart / 1000;
                 }
 
-                testString = testString.TrimEnd() + " " + this.HundredsToWords(fourDigitParts, rank);
+                integerPartInWords = integerPartInWords.TrimEnd() + " " + this.HundredsToWords(fourDigitParts, rank);
 
                 // Same as integerPart % rank; GetConcatWord sees it before the next group is
                 // written.
                 fourDigitParts = integerPart - (integerPart / rank * rank);
                 numberPart = fourDigitParts / 1000;
 
-                testString = testString.TrimEnd() + this.GetConcatWord(fourDigitParts);
+                integerPartInWords = integerPartInWords.TrimEnd() + this.GetConcatWord(fourDigitParts);
             }
             while (rank > 1 && fourDigitParts > 0);
 
-            return this.TrimConcatWord(testString);
+            return this.TrimConcatWord(integerPartInWords);
         }
 
         /// <summary>

@@ -86,25 +86,25 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
             return string.Empty;
         }
 
-        protected override string TrimConcatWord(string moneyInWodrs)
+        protected override string TrimConcatWord(string moneyInWords)
         {
             // Strips a conjunction left at an edge, e.g. 20 alone comes out of DozensToWords as "и
             // двадесет" and ends as "двадесет".
-            moneyInWodrs = moneyInWodrs.Trim();
+            moneyInWords = moneyInWords.Trim();
 
             string startWord = "и ";
-            if (moneyInWodrs.StartsWith(startWord))
+            if (moneyInWords.StartsWith(startWord))
             {
-                moneyInWodrs = moneyInWodrs.Substring(startWord.Length);
+                moneyInWords = moneyInWords.Substring(startWord.Length);
             }
 
             string endWord = " и";
-            if (moneyInWodrs.EndsWith(endWord))
+            if (moneyInWords.EndsWith(endWord))
             {
-                moneyInWodrs = moneyInWodrs.Substring(0, moneyInWodrs.Length - endWord.Length);
+                moneyInWords = moneyInWords.Substring(0, moneyInWords.Length - endWord.Length);
             }
 
-            return moneyInWodrs.Trim();
+            return moneyInWords.Trim();
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
         /// column 1, others column 0; at thousands a group of 1 takes column 2, which is empty, so
         /// that group writes only "хиляда".
         /// </summary>
-        protected override int GetUnitWordIndex(ulong rank, ulong countRanks)
+        protected override int GetUnitWordIndex(ulong rank, ulong number)
         {
             if (rank == 1)
             {
@@ -169,7 +169,7 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
             }
             else if (rank == 1000)
             {
-                if (countRanks == 1)
+                if (number == 1)
                 {
                     return 2;
                 }

@@ -75,9 +75,9 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
             return string.Empty;
         }
 
-        protected override string TrimConcatWord(string moneyInWodrs)
+        protected override string TrimConcatWord(string moneyInWords)
         {
-            return moneyInWodrs.Trim();
+            return moneyInWords.Trim();
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
         /// <summary>
         /// Both columns of Digits_0_19 hold the same word, so column 0 always serves.
         /// </summary>
-        protected override int GetUnitWordIndex(ulong rank, ulong countRanks)
+        protected override int GetUnitWordIndex(ulong rank, ulong number)
         {
             return 0;
         }

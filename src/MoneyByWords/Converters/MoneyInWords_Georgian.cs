@@ -73,11 +73,11 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
             return string.Empty;
         }
 
-        protected override string TrimConcatWord(string moneyInWodrs)
+        protected override string TrimConcatWord(string moneyInWords)
         {
             // "ასი ხუთი" becomes "ას ხუთი" and "ათასი ერთი" becomes "ათას ერთი", while "ორასი
             // ათასი" keeps both words whole.
-            string[] words = moneyInWodrs.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] words = moneyInWords.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < words.Length - 1; i++)
             {
                 if ((this.Digits_100_900.ContainsValue(words[i]) || this.IsScaleWord(words[i])) && !this.IsScaleWord(words[i + 1]))
@@ -117,9 +117,9 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
         /// <summary>
         /// A group of one before "ათასი" takes the empty column 2; every other count column 0.
         /// </summary>
-        protected override int GetUnitWordIndex(ulong rank, ulong countRanks)
+        protected override int GetUnitWordIndex(ulong rank, ulong number)
         {
-            if (rank == 1000 && countRanks == 1)
+            if (rank == 1000 && number == 1)
             {
                 return 2;
             }

@@ -75,9 +75,9 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
             return string.Empty;
         }
 
-        protected override string TrimConcatWord(string moneyInWodrs)
+        protected override string TrimConcatWord(string moneyInWords)
         {
-            return moneyInWodrs.Trim();
+            return moneyInWords.Trim();
         }
 
         protected override int GetRankIndex(ulong baseNumber)
@@ -109,7 +109,7 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
                 : base.DozensToWords(dozens - units, digitRank, isIndependent) + this.UnitsToWords(units, digitRank, true) + " ";
         }
 
-        protected override int GetUnitWordIndex(ulong rank, ulong countRanks)
+        protected override int GetUnitWordIndex(ulong rank, ulong number)
         {
             // At rank 1 the default Currencies value takes the feminine column, others the
             // masculine; thousands are always feminine, higher ranks masculine.
