@@ -152,15 +152,15 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
         }
 
         /// <summary>
-        /// The second argument is the group value. At rank 1 the default Currencies value takes
-        /// column 1, others column 0; at thousands a group of 1 takes column 2, which is empty, so
-        /// that group writes only "хиляда".
+        /// The second argument is the group value. At rank 1 UAH takes column 1, others column 0; at
+        /// thousands a group of 1 takes column 2, which is empty, so that group writes only
+        /// "хиляда".
         /// </summary>
         protected override int GetUnitWordIndex(ulong rank, ulong number)
         {
             if (rank == 1)
             {
-                if (Currency.EnumValue == default(Currencies))
+                if (Currency.EnumValue == Currencies.UAH)
                 {
                     return 1;
                 }

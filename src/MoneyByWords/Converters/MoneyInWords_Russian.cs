@@ -111,11 +111,11 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
 
         protected override int GetUnitWordIndex(ulong rank, ulong number)
         {
-            // At rank 1 the default Currencies value takes the feminine column, others the
-            // masculine; thousands are always feminine, higher ranks masculine.
+            // At rank 1 UAH takes the feminine column, others the masculine; thousands are always
+            // feminine, higher ranks masculine.
             if (rank == 1)
             {
-                if (Currency.EnumValue == default(Currencies))
+                if (Currency.EnumValue == Currencies.UAH)
                 {
                     return 1;
                 }

@@ -113,10 +113,10 @@ namespace Telbebex.CommonLibrary.MoneyByWords.Converters
         {
             if (rank == 1)
             {
-                // Currencies one to four steps after the default value take masculine units; the
-                // default and every other value take feminine ones.
+                // RUB, USD, BGN and EUR take masculine units; UAH and every other currency take
+                // feminine ones.
                 Currencies currencyValue = Currency.EnumValue;
-                if (currencyValue > default(Currencies) && currencyValue <= default(Currencies) + 4)
+                if (currencyValue > Currencies.UAH && currencyValue <= Currencies.EUR)
                 {
                     return 0;
                 }
